@@ -105,10 +105,17 @@ int API_ConnectNetWorkDevice(const char *deviceIp)
     return SUCCESS;
 }
 
+/* The printers of a kind (0 USB, 1 network): sets *first to the first one's index, returns their count. */
+static int ofKind(int devType, int *first)
+{
+    *first = devType == 0 ? 0 : USB_COUNT;
+    return devType == 0 ? USB_COUNT : PRINTER_COUNT - USB_COUNT;
+}
+
 int API_GetDeviceList(int devType, char **devList, int *arrayLength, int stringLength, int timeoutMilliSec)
 {
     const char *names[PRINTER_COUNT];
-    int first = devType == 0 ? 0 : USB_COUNT, n = devType == 0 ? USB_COUNT : PRINTER_COUNT - USB_COUNT;
+    int first, n = ofKind(devType, &first);
     for (int i = 0; i < n; i++)
         names[i] = printers[first + i].path;
     fillList(devList, arrayLength, stringLength, names, n);
@@ -117,9 +124,9 @@ int API_GetDeviceList(int devType, char **devList, int *arrayLength, int stringL
 
 int API_ChooseDevice(int devType, unsigned devIndex)
 {
-    unsigned n = devType == 0 ? USB_COUNT : PRINTER_COUNT - USB_COUNT;
-    if (devIndex >= n) return NO_DEVICE;
-    s.chosen = (devType == 0 ? 0 : USB_COUNT) + (int)devIndex;
+    int first;
+    if (devIndex >= (unsigned)ofKind(devType, &first)) return NO_DEVICE;
+    s.chosen = first + (int)devIndex;
     return SUCCESS;
 }
 
