@@ -111,6 +111,30 @@ public class DriverTests
     }
 
     [Fact]
+    public void SendPrintFile_StopsWhenTheCancelCallbackAnswersTrue_AndReportsTheErrorCode()
+    {
+        var errors = new List<int>();
+        ConnectingWrapper.SendPrintDataCancelDelegate cancel = () => true;
+        ConnectingWrapper.ErrorDelegate error = (code, device) => errors.Add(code);
+        wrapper.RegisterSendDataCancelCallback(cancel);
+        wrapper.RegisterErrorCodeCallback(error);
+        wrapper.ChooseDevice(0, 0);
+        string file = Path.GetTempFileName();
+        try
+        {
+            Assert.Equal((int)ConncetError.FCMD_FAILED, wrapper.SendPrintFile(file));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+        Assert.Equal(new[] { (int)ConncetError.FCMD_FAILED }, errors);
+        int status = -1;
+        wrapper.GetPrinterStatus(ref status);
+        Assert.Equal((int)PrinterStatus.IDLE, status);
+    }
+
+    [Fact]
     public void GetApList_ListsNetworks_AndConnectApJoinsAListedOne()
     {
         wrapper.ChooseDevice(0, 0);
