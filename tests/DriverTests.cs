@@ -182,9 +182,8 @@ public class DriverTests
     private class EchoCommand : AbstractCommand
     {
         public string Reply;
-        public bool CalledBack;
 
-        public EchoCommand(IConnectInstance connect) : base(connect, new List<string> { "F353", "state" }) { }
+        public EchoCommand(IConnectInstance connect, CMDCallback callback) : base(connect, new List<string> { "F353", "state" }, callback) { }
 
         public override int GetID() => 353;
 
@@ -198,7 +197,7 @@ public class DriverTests
 
         protected override List<string> ReceivedArgs() => new List<string>(Reply.Split(' '));
 
-        protected override void CallBackHandler() => CalledBack = true;
+        protected override void CallBackHandler() => _CMDCallback(GetID(), GetID(), Reply == ActionStr(), ReceivedArgs());
     }
 
     [Fact]
@@ -207,10 +206,11 @@ public class DriverTests
         wrapper.ChooseDevice(0, 0);
         IConnectInstance connection = wrapper.GetConnectInstance();
         connection.OpenDevice();
-        var command = new EchoCommand(connection);
+        List<string> calledBackWith = null;
+        var command = new EchoCommand(connection, (id, recieveid, result, outputArgs) => calledBackWith = result ? outputArgs : null);
 
         Assert.Equal(FCommandError.CMDSUCCESS, command.execute());
         Assert.Equal("F353 state", command.Reply);
-        Assert.True(command.CalledBack);
+        Assert.Equal(new List<string> { "F353", "state" }, calledBackWith);
     }
 }

@@ -16,10 +16,13 @@ namespace MiraDex
 
         public delegate void CMDCallback(int id, int recieveid, bool result, List<string> outputArgs);
 
+        protected CMDCallback _CMDCallback;
+
         public AbstractCommand(IConnectInstance connect, List<string> Args, CMDCallback callback)
         {
             _ConnectCLR = connect;
             _ActionCmdArgs = Args;
+            _CMDCallback = callback;
         }
 
         public AbstractCommand(IConnectInstance connect, List<string> Args)
@@ -32,6 +35,7 @@ namespace MiraDex
         {
             _ConnectCLR = connect;
             _ActionCmdArgs = null;
+            _CMDCallback = callback;
         }
 
         public AbstractCommand(IConnectInstance connect)
