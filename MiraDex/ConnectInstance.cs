@@ -21,13 +21,13 @@ namespace MiraDex
         private static extern int API_MIRADEX_CloseDevice();
 
         [DllImport("MiraDex.dll", EntryPoint = "API_MIRADEX_ReceiveCommand")]
-        private static extern int API_MIRADEX_ReceiveCommand(StringBuilder returnStr, int stringLengt);
+        private static extern int API_MIRADEX_ReceiveCommand(StringBuilder returnStr, int stringLength);
 
         /// <summary>
         /// With no CharSet set, actionStr is marshalled as ANSI.
         /// </summary>
         [DllImport("MiraDex.dll", EntryPoint = "API_MIRADEX_ExecutiveCommand")]
-        private static extern int API_MIRADEX_ExecutiveCommand(string actionStr, StringBuilder returnStr, int stringLengt);
+        private static extern int API_MIRADEX_ExecutiveCommand(string actionStr, StringBuilder returnStr, int stringLength);
 
         public ConnectInstance()
         {
