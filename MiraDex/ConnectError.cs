@@ -1,5 +1,3 @@
-using System.Security;
-
 namespace MiraDex
 {
     /// <summary>

@@ -73,7 +73,7 @@ namespace MiraDex
         private static extern int API_SendPrintFile(string fileName, SendPrintDataDelegate del);
 
         [DllImport(@".\MiraDex.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        private static extern void API_RegisterPrintingInfoCallback(PrintingInfoDelegate del, uint updateFrequencyc);
+        private static extern void API_RegisterPrintingInfoCallback(PrintingInfoDelegate del, uint updateFrequency);
 
         [DllImport(@".\MiraDex.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         private static extern void API_RegisterErrorCodeCallback(ErrorDelegate del);
@@ -495,5 +495,5 @@ namespace MiraDex
             return m_connectCLR;
         }
 
-    };
+    }
 }

@@ -1,4 +1,3 @@
-using System.Resources;
 using dravelix.tallario.localization.Resources;
 
 namespace dravelix.tallario.localization
